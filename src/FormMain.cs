@@ -336,7 +336,7 @@ namespace IxnoNia
             this.tabbedView1.RemoveDocument(vtkEdit);
         }
 
-        private void OpenVtkView()
+        private UCVtkEdit NewVtkEdit()
         {
             UCVtkEdit vtkEdit = new UCVtkEdit();
             vtkEdit.LayerPanel = this.dckPanelLayer;
@@ -344,6 +344,33 @@ namespace IxnoNia
             vtkEdit.StatisticPanel = this.dckPanelStatic;
             vtkEdit.DrawerStatusBar = this.ribbonControl1.StatusBar;
             this.ribbonControl1.MergeRibbon(vtkEdit.RibbonControlMain);
+            this.tabbedView1.OtherDocumentActivated = vtkEdit.AfterDocumentActived;
+            return vtkEdit;
+        }
+
+        /// <summary>
+        /// Opens the 3D view of the drawing that raised the event, linked both ways with it.
+        /// </summary>
+        private void ShowVtk(object sender, DrawerViewEvent.UCDraw.ShowVtkEventArgs e)
+        {
+            var drawEdit = sender as UCDrawEdit;
+            UCVtkEdit vtkEdit = NewVtkEdit();
+            vtkEdit.DrawEdit = drawEdit;
+            drawEdit.VtkEdit = vtkEdit;
+            DevExpress.XtraBars.Docking2010.Views.BaseDocument doc = this.tabbedView1.AddDocument(vtkEdit);
+            doc.Caption = this.TabName(drawEdit.Text) + "三维";
+            vtkEdit.Show();
+            vtkEdit.InitTreeList(e);
+            vtkEdit.SetMainMesh(drawEdit.VtkMainMesh);
+            vtkEdit.SetMainMeshProperty(drawEdit.MainMeshProperty);
+            vtkEdit.ShowDrawData(drawEdit.FileFullName);
+            drawEdit.SetVtkSettings(vtkEdit);
+            vtkEdit.PropertyControl.SelectedObject = vtkEdit.VtkProerty;
+        }
+
+        private void OpenVtkView()
+        {
+            UCVtkEdit vtkEdit = NewVtkEdit();
             DevExpress.XtraBars.Docking2010.Views.BaseDocument doc = this.tabbedView1.AddDocument(vtkEdit);
             vtkEdit.Show();
             // Earlier handlers are cleared before attaching the one that closes the wait form, so
@@ -517,6 +544,8 @@ namespace IxnoNia
                 bool blret = false;
                 var uc = new UCDrawEdit();
                 uc.OpenNewFile += OnOpenNewFile;
+                uc.ShowVtkEvent = ShowVtk;
+                uc.CloseVtkEvent = CloseVtkHandler;
                 if (batchSetZColorFlag)
                 {
                     uc.BatchSetZColorFlag = batchSetZColorFlag;
@@ -635,6 +664,8 @@ namespace IxnoNia
             uc.DrawerView.ViewControl.mNewWellInfo.wellbottom = frmNewWellPole.mBottom;
 
             uc.OpenNewFile += OnOpenNewFile;
+            uc.ShowVtkEvent = ShowVtk;
+            uc.CloseVtkEvent = CloseVtkHandler;
             uc.LayerPanel = this.dckPanelLayer;
             uc.CreateMapPanel = this.dcpCreateMap;
             uc.PropertyPanel = this.dckPanelProperty;

@@ -721,14 +721,14 @@ namespace IxnoNia
         {
             // The grid editor is treated as a single instance, detected by an open form whose
             // title equals the process name.
-            if (FindGridEditorProcess(FormMain.ProcessName))
+            if (FindGridEditorProcess(KepGridEditor.FormMain.ProcessName))
             {
                 System.Windows.Forms.MessageBox.Show("编辑模块正在运行中，请结束后再启动！", "启动编辑", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 return;
             }
             IntPtr curveObject = mainView.DrawerXY;
             // The editor receives the stored layer names. Empty strings mean no layer was chosen.
-            FormMain geoGridEditor = new FormMain(DrawerView.ViewControl.Geo, GridContourLayer, GridFaultLayer, ControlPointLayer, OtherLineLayer);
+            KepGridEditor.FormMain geoGridEditor = new KepGridEditor.FormMain(DrawerView.ViewControl.Geo, GridContourLayer, GridFaultLayer, ControlPointLayer, OtherLineLayer);
             geoGridEditor.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 
             // 添加事件处理程序

@@ -145,5 +145,13 @@ namespace IxnoNia
             mainView.DeleteSelectedWellObject();
         }
         #endregion
+
+        /// <summary>
+        /// Idle hook of the editor, hooked in Load and unhooked in Dispose. The view reports its
+        /// state through its own events, so nothing is left to poll here.
+        /// </summary>
+        private void Application_Idle(object sender, EventArgs e)
+        {
+        }
     }
 }

@@ -20,6 +20,11 @@ using Orientation = System.Windows.Forms.Orientation;
 namespace IxnoNia
 {
     /// <summary>
+    /// Closes the 3D view that belongs to a map editor.
+    /// </summary>
+    public delegate void CloseVtkHandler(UCVtkEdit vtkEdit);
+
+    /// <summary>
     /// 地图工作区控件
     /// </summary>
     public partial class UCDrawEdit : DevExpress.XtraEditors.XtraUserControl

@@ -2,10 +2,6 @@ namespace IxnoNia
 {
     partial class UCDrawEdit
     {
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         public double ZColorWidth { get; set; } = 25;
 
