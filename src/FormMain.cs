@@ -1002,7 +1002,7 @@ namespace IxnoNia
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            for (int index = 0; index < this.tabbedView1.Documents.Count; index++)
+            for (int index = this.tabbedView1.Documents.Count - 1; index >= 0; index--)
             {
                 this.tabbedView1.Controller.Close(tabbedView1.Documents[index]);
                 // This relies on the DocumentClosing handler running during Controller.Close and
