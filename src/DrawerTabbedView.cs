@@ -12,6 +12,8 @@ namespace IxnoNia
     public class DrawerTabbedView : DevExpress.XtraBars.Docking2010.Views.Tabbed.TabbedView
     {
         private List<Type> invalidDocumentTypes = [];
+        // True while AddDocument activates the document it adds.
+        private bool adding;
 
         public DrawerTabbedView(System.ComponentModel.IContainer container) : base(container)
         {
@@ -46,7 +48,18 @@ namespace IxnoNia
             {
                 return null;
             }
-            return base.AddDocument(control);
+            // Whoever adds a document merges its ribbon itself (FormMain.OpenFile, NewVtkEdit), so
+            // the activation that adding makes merges nothing: the ribbon is merged once, and the
+            // one merged last is the new document's.
+            adding = true;
+            try
+            {
+                return base.AddDocument(control);
+            }
+            finally
+            {
+                adding = false;
+            }
         }
 
         private void DrawerTabbedView_DocumentActivated(object sender, DocumentEventArgs e)
@@ -57,7 +70,7 @@ namespace IxnoNia
                 UCVtkEdit vtkEdit => vtkEdit.RibbonControlMain,
                 _ => null
             };
-            if (Ribbon != null)
+            if (Ribbon != null && !adding)
             {
                 if (childRibbon != null)
                 {

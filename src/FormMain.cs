@@ -419,9 +419,9 @@ namespace IxnoNia
                 {
                     btnViewProperty.Checked = uc.PropertyPanelVisible;
                 }
-                if (btnViewLayer.Checked != uc.PropertyPanelVisible)
+                if (btnViewLayer.Checked != uc.LayerPanelVisible)
                 {
-                    btnViewLayer.Checked = uc.PropertyPanelVisible;
+                    btnViewLayer.Checked = uc.LayerPanelVisible;
                 }
                 if (btnViewStatic.Checked != uc.StatisticPanelVisible)
                 {
@@ -437,9 +437,9 @@ namespace IxnoNia
                 {
                     btnViewProperty.Checked = uc.PropertyPanelVisible;
                 }
-                if (btnViewLayer.Checked != uc.PropertyPanelVisible)
+                if (btnViewLayer.Checked != uc.LayerPanelVisible)
                 {
-                    btnViewLayer.Checked = uc.PropertyPanelVisible;
+                    btnViewLayer.Checked = uc.LayerPanelVisible;
                 }
                 if (btnViewStatic.Checked != uc.StatisticPanelVisible)
                 {

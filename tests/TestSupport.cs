@@ -86,7 +86,8 @@ namespace IxnoNia.Tests
                     if (form.Modal && form.Visible && handled.Add(form))
                     {
                         seen.Add(TextOf(form));
-                        answer(form);
+                        // Answered after this tick, so that a dialog the answer opens is seen too.
+                        form.BeginInvoke(new MethodInvoker(() => answer(form)));
                     }
                 }
             };
@@ -116,6 +117,12 @@ namespace IxnoNia.Tests
         /// </summary>
         public static void ChooseFile(Form dialog, string path)
         {
+            if (dialog.GetType().Name == "MessageBoxForm")
+            {
+                // The file dialog's own question (replace the existing file?) is answered yes.
+                dialog.DialogResult = DialogResult.Yes;
+                return;
+            }
             All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             ((Button)dialog.AcceptButton).PerformClick();
         }

@@ -857,7 +857,7 @@ namespace DevExpress.XtraBars
                 form = value;
                 if (old != null && value != null && old != value)
                 {
-                    foreach (var dock in DockControls.Where(d => d.Parent == old))
+                    foreach (var dock in DockControls)
                     {
                         value.Controls.Add(dock);
                     }
