@@ -577,16 +577,16 @@ namespace IxnoNia
         private void LayerPanel_VisibilityChanged(object sender, VisibilityChangedEventArgs e)
         {
             this.SuspendLayout();
-            // Auto-hide unchecks the menu item, while Visible and Hidden both check it. This
-            // differs from the rule in MergePanels, where Hidden counts as unchecked.
-            if (LayerPanel.Visibility == DockVisibility.AutoHide)
+            // Auto-hide and Hidden uncheck the menu item and Visible checks it, the same rule as
+            // in MergePanels.
+            if (LayerPanel.Visibility == DockVisibility.AutoHide || LayerPanel.Visibility == DockVisibility.Hidden)
             {
                 if (bckiPanelLayer.Checked)
                 {
                     bckiPanelLayer.Checked = false;
                 }
             }
-            if (LayerPanel.Visibility == DockVisibility.Visible || LayerPanel.Visibility == DockVisibility.Hidden)
+            if (LayerPanel.Visibility == DockVisibility.Visible)
             {
                 if (!bckiPanelLayer.Checked)
                 {
@@ -598,14 +598,14 @@ namespace IxnoNia
         private void StatisticPanel_VisibilityChanged(object sender, VisibilityChangedEventArgs e)
         {
             // Same state mapping as the layer panel handler, without suspending layout.
-            if (StatisticPanel.Visibility == DockVisibility.AutoHide)
+            if (StatisticPanel.Visibility == DockVisibility.AutoHide || StatisticPanel.Visibility == DockVisibility.Hidden)
             {
                 if (bckiPanelStatistic.Checked)
                 {
                     bckiPanelStatistic.Checked = false;
                 }
             }
-            if (StatisticPanel.Visibility == DockVisibility.Visible || StatisticPanel.Visibility == DockVisibility.Hidden)
+            if (StatisticPanel.Visibility == DockVisibility.Visible)
             {
                 if (!bckiPanelStatistic.Checked)
                 {
