@@ -99,7 +99,7 @@ namespace GeoSigmaDrawLib
         public bool SnapEnabled { get; private set; }
 
         /// <summary>
-        /// Whether a backup of the file, left by an editing session that did not end (the file
+        /// Whether a backup of the file, left by an edit that did not end (the file
         /// name with ".bak" added), exists.
         /// </summary>
         public static bool SigmaDocBackupExists(string filePath)
