@@ -817,7 +817,7 @@ namespace IxnoNia
             {
                 if (CurrentForm == null)  // 如果没有打开文件就点击
                 {
-                    if (btnViewLayer.Checked)
+                    if (!btnViewLayer.Checked)
                     {
                         dckPanelLayer.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
                     }
@@ -851,7 +851,7 @@ namespace IxnoNia
             {
                 if (CurrentForm == null)
                 {
-                    if (btnViewProperty.Checked)
+                    if (!btnViewProperty.Checked)
                     {
                         dckPanelProperty.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
                     }
@@ -876,7 +876,7 @@ namespace IxnoNia
             {
                 if (CurrentForm == null)
                 {
-                    if (btnViewStatic.Checked)
+                    if (!btnViewStatic.Checked)
                     {
                         dckPanelStatic.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
                     }

@@ -2,13 +2,13 @@ namespace IxnoNia
 {
     /// <summary>
     /// Options: the program's global settings (DrawerGlobalConfig) in a property grid. OK saves
-    /// them; Cancel puts back every value changed in the grid.
+    /// them; Cancel puts back the values they had when it opened.
     /// </summary>
     public class FrmOptions : Form
     {
         private readonly PropertyGrid propertyGrid = new PropertyGrid { Dock = DockStyle.Fill };
-        // Each change made in the grid: the property, the object that owns it, and its old value.
-        private readonly List<(System.ComponentModel.PropertyDescriptor Property, object Owner, object OldValue)> changes = new();
+        // The settings' values when the dialog opens: each property, the object that owns it, its value.
+        private readonly List<(System.ComponentModel.PropertyDescriptor Property, object Owner, object Value)> opened = new();
 
         public FrmOptions()
         {
@@ -18,12 +18,7 @@ namespace IxnoNia
 
             var config = GeoSigma.SigmaDrawerUtil.DrawerGlobalConfig.Instance;
             propertyGrid.SelectedObject = config;
-            propertyGrid.PropertyValueChanged += (s, e) =>
-            {
-                GridItem parent = e.ChangedItem.Parent;
-                object owner = parent != null && parent.GridItemType == GridItemType.Property ? parent.Value : config;
-                changes.Add((e.ChangedItem.PropertyDescriptor, owner, e.OldValue));
-            };
+            Keep(config);
 
             var btnOK = new Button { Text = "确定", DialogResult = DialogResult.OK };
             var btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
@@ -41,12 +36,27 @@ namespace IxnoNia
                     config.Save();
                     return;
                 }
-                // Undone newest first, so a property changed twice gets its first value back.
-                for (int i = changes.Count - 1; i >= 0; i--)
+                foreach (var (property, owner, value) in opened)
                 {
-                    changes[i].Property.SetValue(changes[i].Owner, changes[i].OldValue);
+                    property.SetValue(owner, value);
                 }
             };
+        }
+
+        private void Keep(object owner)
+        {
+            foreach (System.ComponentModel.PropertyDescriptor property in System.ComponentModel.TypeDescriptor.GetProperties(owner))
+            {
+                object value = property.GetValue(owner);
+                if (property.Converter is System.ComponentModel.ExpandableObjectConverter)
+                {
+                    Keep(value);
+                }
+                else if (!property.IsReadOnly)
+                {
+                    opened.Add((property, owner, value));
+                }
+            }
         }
     }
 }

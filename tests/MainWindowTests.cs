@@ -244,10 +244,13 @@ namespace IxnoNia.Tests
                     form.Show();
                     var panel = Field<DockPanel>(form, "dckPanelStatic");
                     var toggle = Field<BarCheckItem>(form, "btnViewStatic");
+                    // With no drawing, checked shows the panel and unchecked hides it.
+                    Assert.Equal((DockVisibility.Hidden, false), (panel.Visibility, toggle.Checked));
+                    Press(form, toggle);
+                    Assert.Equal(DockVisibility.Visible, panel.Visibility);
                     Press(form, toggle);
                     Assert.Equal(DockVisibility.Hidden, panel.Visibility);
                     Press(form, toggle);
-                    Assert.Equal(DockVisibility.Visible, panel.Visibility);
 
                     Open(form, file);
                     var layers = Field<DockPanel>(form, "dckPanelLayer");
@@ -294,7 +297,7 @@ namespace IxnoNia.Tests
         }
 
         [Fact]
-        public void OptionsEditTheGlobalSettingsAndSaveThemOnOk()
+        public void OptionsEditTheGlobalSettingsSaveThemOnOkAndPutThemBackOnCancel()
         {
             var config = GeoSigma.SigmaDrawerUtil.DrawerGlobalConfig.Instance;
             var stored = Path.Combine(Application.StartupPath, "DrawerGlobalConfig.json");
@@ -305,13 +308,39 @@ namespace IxnoNia.Tests
                 {
                     form.Show();
                     object shown = null;
+                    var labels = new List<string>();
                     Ui.Answering(d =>
                     {
-                        shown = Ui.All(d).OfType<PropertyGrid>().Single().SelectedObject;
                         d.DialogResult = DialogResult.OK;
+                        var grid = Ui.All(d).OfType<PropertyGrid>().Single();
+                        shown = grid.SelectedObject;
+                        var root = grid.SelectedGridItem;
+                        while (root?.Parent != null)
+                        {
+                            root = root.Parent;
+                        }
+                        void Walk(GridItem item)
+                        {
+                            labels.Add(item.Label);
+                            foreach (GridItem child in item.GridItems)
+                            {
+                                Walk(child);
+                            }
+                        }
+                        Walk(root);
                     }, () => Ui.Call(form, "btnSetting_Clicked", null, null));
                     Assert.Same(config, shown);
+                    Assert.Contains("网格抗锯齿", labels);
                     Assert.True(File.Exists(stored));
+
+                    // Cancel puts back the values the settings had when the dialog opened.
+                    bool before = config.MeshNode.AntiAliasingEnable;
+                    Ui.Answering(d =>
+                    {
+                        config.MeshNode.AntiAliasingEnable = !before;
+                        d.DialogResult = DialogResult.Cancel;
+                    }, () => Ui.Call(form, "btnSetting_Clicked", null, null));
+                    Assert.Equal(before, config.MeshNode.AntiAliasingEnable);
                 }
             });
         }

@@ -90,28 +90,38 @@ namespace IxnoNia.Tests
         public void XyzStartFileWithVtkSwitchOpens3DTab()
         {
             var xyz = Temp("vtk_start.xyz", "0 0 1\n10 0 2\n0 10 3\n");
-            MainWindow form = null;
-            Ui.Run(() =>
+            // A file that cannot be read gives a scene with no points; the tab opens all the same.
+            foreach (var (file, points) in new[] { (xyz, 3), (Path.Combine(Path.GetTempPath(), "vtk_missing.xyz"), 0) })
             {
-                form = new MainWindow(xyz, "/VTK");
-                form.Show();
-            });
-            try
-            {
-                // The view's report of being shown arrives on a worker thread.
-                Ui.Pump(1500);
+                MainWindow form = null;
                 Ui.Run(() =>
                 {
-                    var doc = Tabs(form).Documents.Single();
-                    Assert.Equal(xyz + "三维", doc.Caption);
-                    var vtk = (UCVtkEdit)doc.Control;
-                    Assert.Equal(3, GeoSigmaLib.GetSceneRecord(vtk.VtkVMSHandle)["Points"]);
-                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WaitForm1 && f.Visible);
+                    form = new MainWindow(file, "/VTK");
+                    form.Show();
                 });
-            }
-            finally
-            {
-                Ui.Run(() => form.Dispose());
+                try
+                {
+                    // The view's report of being shown arrives on a worker thread.
+                    Ui.Pump(1500);
+                    Ui.Run(() =>
+                    {
+                        var doc = Tabs(form).Documents.Single();
+                        Assert.Equal(file + "三维", doc.Caption);
+                        var vtk = (UCVtkEdit)doc.Control;
+                        Assert.Equal(points, GeoSigmaLib.GetSceneRecord(vtk.VtkVMSHandle)["Points"]);
+                        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WaitForm1 && f.Visible);
+                        // The data tree and the scene properties are shown, and so are their toggles.
+                        foreach (var (panel, toggle) in new[] { ("dckPanelLayer", "btnViewLayer"), ("dckPanelProperty", "btnViewProperty") })
+                        {
+                            Assert.Equal(DockVisibility.Visible, ((DockPanel)Ui.Get(form, panel)).Visibility);
+                            Assert.True(((BarCheckItem)Ui.Get(form, toggle)).Checked);
+                        }
+                    });
+                }
+                finally
+                {
+                    Ui.Run(() => form.Dispose());
+                }
             }
         }
 

@@ -54,7 +54,7 @@ namespace GeoSigma.SigmaDrawerUtil
 
         public static DrawerGlobalConfig Instance { get; } = SettingsFile.Read<DrawerGlobalConfig>(FileName) ?? new DrawerGlobalConfig();
 
-        [Category("网格"), DisplayName("网格"), TypeConverter(typeof(ExpandableObjectConverter))]
+        [Category("网格"), DisplayName("网格节点"), TypeConverter(typeof(ExpandableObjectConverter))]
         public MeshNodeConfig MeshNode { get; set; } = new MeshNodeConfig();
 
         public void Save()

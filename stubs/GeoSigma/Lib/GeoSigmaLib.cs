@@ -175,9 +175,17 @@ namespace GeoSigmaDrawLib
 
         private static void ReadPoints(Scene scene, string filePath)
         {
-            // A missing or unreadable file fails here, as the engine's parse does.
-            var lines = File.ReadAllLines(filePath);
+            // The engine's parse throws nothing: a missing or unreadable file gives no points.
             scene.Points.Clear();
+            string[] lines;
+            try
+            {
+                lines = File.ReadAllLines(filePath);
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            {
+                return;
+            }
             foreach (var line in lines)
             {
                 var parts = line.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
