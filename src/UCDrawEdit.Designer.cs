@@ -1181,7 +1181,6 @@ namespace IxnoNia
             this.btnCurveBreakMain.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.CheckDropDown;
             this.btnCurveBreakMain.Caption = "打断";
             this.btnCurveBreakMain.DropDownControl = this.ppmCutBreak;
-            this.btnCurveBreakMain.GroupIndex = 2;
             this.btnCurveBreakMain.Id = 84;
             this.btnCurveBreakMain.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btnCurveBreakMain.ImageOptions.Image")));
             this.btnCurveBreakMain.Name = "btnCurveBreakMain";

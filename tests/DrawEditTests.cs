@@ -234,6 +234,9 @@ namespace IxnoNia.Tests
                 var (form, draw) = Open("edit_edit.kev");
                 using (form)
                 {
+                    // With nothing copied, paste adds nothing and records no change.
+                    Press(draw, "btnCopy", "btnPaste");
+                    Assert.Equal((4, false), (Count(draw), draw.IsModified()));
                     Assert.False(Item(draw, "btnUndo").Enabled);
                     Press(draw, "btnSelectAll");
                     Assert.Equal("ToolSelectAll 4", Last(draw));
@@ -261,6 +264,14 @@ namespace IxnoNia.Tests
                         Press(draw, button);
                         Assert.Equal(command, Last(draw));
                     }
+
+                    // What one drawing copies pastes into another.
+                    draw.SelectByNames("F1");
+                    Press(draw, "btnCopy");
+                    Assert.True((bool)Ui.Call(form, "OpenFile", Temp("edit_edit2.kev", "Layer M 地层\n"), false));
+                    var other = (UCDrawEdit)((DrawerTabbedView)Ui.Get(form, "tabbedView1")).ActiveDocument.Control;
+                    Press(other, "btnPaste");
+                    Assert.Equal(1, other.SelectByNames("F1"));
                 }
             });
         }
@@ -279,6 +290,14 @@ namespace IxnoNia.Tests
                     Press(draw, "btnCurveClose");
                     Assert.Equal("ToolCloseCurve", Last(draw));
                     Assert.False(Down(draw, "btnCurveJoin"));
+
+                    // 打断 starts the break tool, 打断 ▸ 直接打断 the direct break; the main button stays down.
+                    Press(draw, "btnCurveBreakMain");
+                    Assert.Equal("ToolBreakCurve", Last(draw));
+                    Assert.True(Down(draw, "barButtonItem2"));
+                    Press(draw, "barButtonItem3");
+                    Assert.Equal("ToolBreakDirect", Last(draw));
+                    Assert.True(Down(draw, "btnCurveBreakMain"));
 
                     // Region fill: one fill mode at a time, the fill button stays down.
                     Press(draw, "btnCurveFill");
@@ -328,6 +347,11 @@ namespace IxnoNia.Tests
                     tree.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "隐藏").PerformClick();
                     Assert.Equal(1, draw.FindElementByName("井"));
                     Assert.Equal(2, draw.FindElementByName("井", editableOnly: false));
+
+                    // An empty find text matches nothing, so replace changes nothing.
+                    Assert.Equal(0, draw.FindElementByName(""));
+                    Ui.Answering(Fill("", "W"), () => Press(draw, "btnReplace"));
+                    Assert.False(draw.IsModified());
 
                     Ui.Answering(Fill("井", "W"), () => Press(draw, "btnReplace"));
                     Assert.Equal(1, draw.SelectByNames("W1"));
@@ -543,10 +567,16 @@ namespace IxnoNia.Tests
                         Assert.Equal((DockVisibility.Visible, true), (dock.Visibility, item.Checked));
                     }
 
-                    var panel = draw.AddPanel2Bottom("result", "结果", new Form());
-                    Assert.Contains(panel, draw.StatisticPanel.ParentPanel.Controls.OfType<DockPanel>());
-                    draw.RemoveBottomPanel("result");
-                    Assert.DoesNotContain(panel, draw.StatisticPanel.ParentPanel.Controls.OfType<DockPanel>());
+                    // Bottom tabs added one after another stay beside the statistics panel; a tab
+                    // added again under its name replaces the first.
+                    IEnumerable<DockPanel> Tabs() => draw.StatisticPanel.ParentPanel.Controls.OfType<DockPanel>();
+                    var panels = new[] { "p1", "p2", "p3" }.Select(name => draw.AddPanel2Bottom(name, "结果", new Form())).ToList();
+                    Assert.Equal(panels, Tabs().Intersect(panels));
+                    var again = draw.AddPanel2Bottom("p2", "结果", new Form());
+                    Assert.DoesNotContain(panels[1], Tabs());
+                    Assert.Contains(again, Tabs());
+                    draw.RemoveBottomPanel("p1");
+                    Assert.DoesNotContain(panels[0], Tabs());
                 }
             });
         }

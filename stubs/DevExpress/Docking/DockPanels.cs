@@ -383,12 +383,12 @@ namespace DevExpress.XtraBars.Docking
             Invalidate();
         }
 
-        /// <summary>Adds a new panel as a tab; a single panel first becomes a tab of a new container in its place.</summary>
+        /// <summary>Adds a new panel as a tab (beside this one when it is a tab); a single panel first becomes a tab of a new container in its place.</summary>
         public DockPanel AddPanel()
         {
             var panel = new DockPanel { Text = "Panel", Dock = DockingStyle.Fill };
             panel.Controls.Add(new ControlContainer());
-            var container = ChildPanels.Any() ? this : WrapInContainer();
+            var container = ChildPanels.Any() ? this : ParentPanel ?? WrapInContainer();
             container.Controls.Add(panel);
             return panel;
         }

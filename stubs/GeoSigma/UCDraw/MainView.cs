@@ -76,7 +76,8 @@ namespace GeoSigma.UCDraw
         private readonly Stack<List<string>> redoStack = new Stack<List<string>>();
         private readonly Stack<float> zoomHistory = new Stack<float>();
         private readonly Label staticsLabel = new Label { Dock = DockStyle.Fill };
-        private string clipboard = string.Empty;
+        // What ToolCopy and ToolCut took, shared by every view so it pastes into any drawing.
+        private static string clipboard = string.Empty;
 
         public MainView(GeoSigmaXY.eViewType viewType)
         {
@@ -397,12 +398,13 @@ namespace GeoSigma.UCDraw
 
         /// <summary>
         /// Selects the elements whose names contain (or, with matchAll, equal) the content; with
-        /// editableOnly, only those of shown layers. The element type is not told apart.
+        /// editableOnly, only those of shown layers. The element type is not told apart. An empty
+        /// content matches nothing.
         /// </summary>
         public int FindElementByName(string content, bool matchAll, bool matchCase, int elementType, bool editableOnly)
         {
             var comparison = matchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
-            return Select(Elements().Where(e => (matchAll ? string.Equals(e.Name, content, comparison) : e.Name.IndexOf(content, comparison) >= 0)
+            return Select(Elements().Where(e => content.Length > 0 && (matchAll ? string.Equals(e.Name, content, comparison) : e.Name.IndexOf(content, comparison) >= 0)
                 && (!editableOnly || LayerTreeControl.IsLayerShown(e.Layer))));
         }
 
@@ -446,7 +448,11 @@ namespace GeoSigma.UCDraw
             DeleteSelected();
         }
 
-        public void ToolPaste() => Edit(() => Lines.AddRange(SplitLines(clipboard)));
+        public void ToolPaste()
+        {
+            if (clipboard.Length > 0)
+                Edit(() => Lines.AddRange(SplitLines(clipboard)));
+        }
 
         public void DeleteSelectedWellObject() => DeleteSelected();
 
