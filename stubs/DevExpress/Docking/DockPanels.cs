@@ -388,10 +388,12 @@ namespace DevExpress.XtraBars.Docking
         {
             var panel = new DockPanel { Text = "Panel", Dock = DockingStyle.Fill };
             panel.Controls.Add(new ControlContainer());
-            var container = ChildPanels.Any() ? this : ParentPanel ?? WrapInContainer();
-            container.Controls.Add(panel);
+            TabContainer().Controls.Add(panel);
             return panel;
         }
+
+        /// <summary>The panel of tabs this panel belongs to: itself, its parent, or a new container in its place.</summary>
+        private DockPanel TabContainer() => ChildPanels.Any() ? this : ParentPanel ?? WrapInContainer();
 
         private DockPanel WrapInContainer()
         {
@@ -420,7 +422,7 @@ namespace DevExpress.XtraBars.Docking
                 panel.Parent?.Controls.Add(this);
                 return;
             }
-            var container = panel.ChildPanels.Any() ? panel : panel.ParentPanel ?? panel.WrapInContainer();
+            var container = panel.TabContainer();
             Dock = DockingStyle.Fill;
             container.activeChild = this;
             container.Controls.Add(this);
