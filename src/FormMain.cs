@@ -539,10 +539,11 @@ namespace IxnoNia
             }
 
             // 开一个新窗口方式打开
+            UCDrawEdit uc = null;
             try
             {
                 bool blret = false;
-                var uc = new UCDrawEdit();
+                uc = new UCDrawEdit();
                 uc.OpenNewFile += OnOpenNewFile;
                 uc.ShowVtkEvent = ShowVtk;
                 uc.CloseVtkEvent = CloseVtkHandler;
@@ -604,6 +605,16 @@ namespace IxnoNia
             catch (Exception ex)
             {
                 System.Diagnostics.Trace.WriteLine(ex.Message);
+                if (this.splashScreenManager1.IsSplashFormVisible)
+                {
+                    this.splashScreenManager1.CloseWaitForm();
+                }
+                if (uc != null)
+                {
+                    this.tabbedView1.RemoveDocument(uc);
+                    uc.Dispose();
+                }
+                MessageBox.Show("打开文件" + strFile + "失败", "打开");
                 return false;
             }
             finally

@@ -25,6 +25,8 @@ namespace IxnoNia
             // The current value is captured before the popup opens, so EditValueChanged can tell
             // whether it was really changed.
             layerPopNode = mainView.BorderLayer;
+            // The mesh layers are none of the popup types, so SetPopupData stores no other layer.
+            popupTreeType = string.Empty;
         }
 
         private void bdtBorderLayer_EditValueChanged(object sender, EventArgs e)
@@ -43,6 +45,7 @@ namespace IxnoNia
         private void bdtFaultLayer_ShowingEditor(object sender, ItemCancelEventArgs e)
         {
             layerPopNode = mainView.FaultLayer;
+            popupTreeType = string.Empty;
         }
 
         private void bdtFaultLayer_EditValueChanged(object sender, EventArgs e)
@@ -189,9 +192,9 @@ namespace IxnoNia
             if (popupTreeType == "网格编辑等值线图层")
             {
                 // The first three characters of the tree path are dropped before the rest is
-                // stored as the layer name; Remove(0, 3) throws if the path is shorter than three
-                // characters.
-                string strValue1 = strPath.Remove(0, 3);
+                // stored as the layer name; a shorter path, such as the root 图层, gives an empty
+                // name, which is not stored.
+                string strValue1 = strPath.Substring(Math.Min(3, strPath.Length));
                 if (!string.IsNullOrEmpty(strValue1) && strPath != "<无>")
                 {
                     GridContourLayer = strValue1;
@@ -204,7 +207,7 @@ namespace IxnoNia
             }
             else if (popupTreeType == "网格编辑断层图层")
             {
-                string strValue1 = strPath.Remove(0, 3);
+                string strValue1 = strPath.Substring(Math.Min(3, strPath.Length));
                 if (!string.IsNullOrEmpty(strValue1) && strPath != "<无>")
                 {
                     GridFaultLayer = strValue1;
@@ -217,7 +220,7 @@ namespace IxnoNia
             }
             else if (popupTreeType == "网格编辑控制点图层")
             {
-                string strValue1 = strPath.Remove(0, 3);
+                string strValue1 = strPath.Substring(Math.Min(3, strPath.Length));
                 if (!string.IsNullOrEmpty(strValue1) && strPath != "<无>")
                 {
                     ControlPointLayer = strValue1;
@@ -230,7 +233,7 @@ namespace IxnoNia
             }
             else if (popupTreeType == "网格编辑附加线图层")
             {
-                string strValue1 = strPath.Remove(0, 3);
+                string strValue1 = strPath.Substring(Math.Min(3, strPath.Length));
                 if (!string.IsNullOrEmpty(strValue1) && strPath != "<无>")
                 {
                     OtherLineLayer = strValue1;
@@ -257,7 +260,7 @@ namespace IxnoNia
                     List<string> joinPath = new List<string>();
                     foreach (string path in paths)
                     {
-                        string strValue1 = path.Remove(0, 3);
+                        string strValue1 = path.Substring(Math.Min(3, path.Length));
                         if (!string.IsNullOrEmpty(strValue1) && strPath != "<无>")
                         {
                             joinPath.Add(strValue1);
@@ -281,7 +284,7 @@ namespace IxnoNia
                     List<string> joinPath = new List<string>();
                     foreach (string path in paths)
                     {
-                        string strValue1 = path.Remove(0, 3);
+                        string strValue1 = path.Substring(Math.Min(3, path.Length));
                         if (!string.IsNullOrEmpty(strValue1) && strPath != "<无>")
                         {
                             joinPath.Add(strValue1);
@@ -307,7 +310,7 @@ namespace IxnoNia
                     List<string> joinPath = new List<string>();
                     foreach (string path in paths)
                     {
-                        string strValue1 = path.Remove(0, 3);
+                        string strValue1 = path.Substring(Math.Min(3, path.Length));
                         if (!string.IsNullOrEmpty(strValue1) && strPath != "<无>")
                         {
                             joinPath.Add(strValue1);
@@ -317,7 +320,7 @@ namespace IxnoNia
                 }
                 else
                 {
-                    layerPopNode = strPath.Remove(0, 3);
+                    layerPopNode = strPath.Substring(Math.Min(3, strPath.Length));
                 }
 
                 ClosePopupMeshPack();

@@ -433,9 +433,9 @@ namespace IxnoNia
             {
                 // The getter returns whatever was last assigned here, including null.
                 createMapPanel = value;
-                if (value != createMapPanel)
+                if (value != dcpCreate)
                 {
-                    if (createMapPanel.Parent.Controls.Count == 1)
+                    if (dcpCreate.Parent.Controls.Count == 1)
                     {
                         this.Controls.Remove(dcpCreate.Parent);
                     }

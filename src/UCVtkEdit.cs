@@ -123,7 +123,7 @@ namespace IxnoNia
                 DrawEdit.VtkEdit = null;
             base.Dispose(disposing);
 
-            GeoSigmaLib.KVMS_Destory(VtkVDLNHandle);
+            GeoSigmaLib.KVMS_Destory(VtkVMSHandle);
             GeoSigmaLib.KVDLN_Destory(VtkVDLNHandle);
         }
 
@@ -168,9 +168,10 @@ namespace IxnoNia
             PropertyControl = propertyGridControl;
             StatisticControl = staticsGridControl;
 
-            // The 2D editor calls this with a ';'-separated list of node paths. That is the same
-            // format tsbViewEdit_ItemClick builds. Only the state icons of the matching nodes
-            // change: 1 is the View image and 0 is the Hide image in layerImg.
+            // The 2D editor calls this with a ';'-separated list of node paths: full paths for its
+            // own toggles, and the root-relative ones that tsbViewEdit_ItemClick builds when it
+            // hands those back. Only the state icons of the matching nodes change: 1 is the View
+            // image and 0 is the Hide image in layerImg.
             LayerSelectedStatusNotify3d += new LayerSelectedNotifyWithStatusHandler((layers, status) =>
             {
                 // AfterCheckNode is detached during the update so that changing node state cannot
@@ -184,7 +185,7 @@ namespace IxnoNia
                 bool isViewEdit = status != LayerStatus.ViewNotEdit;
                 foreach (var node in nodes)
                 {
-                    if (pathList.Contains(GetNodeFullPath(node)))
+                    if (pathList.Contains(GetNodeFullPath(node)) || pathList.Contains(GetNodeFullPath(node).Replace("二维图层\\", string.Empty)))
                     {
                         node.StateImageIndex = isViewEdit ? 1 : 0;
                     }
@@ -422,6 +423,10 @@ namespace IxnoNia
         private void bckiPanelStatistic_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             StatisticPanelVisible = bckiPanelStatistic.Checked;
+        }
+        private void bckiPanelProperty_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            PropertyPanelVisible = bckiPanelProperty.Checked;
         }
 
         /// <summary>
@@ -1563,7 +1568,14 @@ namespace IxnoNia
         /// </summary>
         private void timerUI_Tick(object sender, EventArgs e)
         {
-            barButtonItemPast.Enabled = Clipboard.ContainsData(CLIPBOARD_FORMAT_VTK_PROPERTY);
+            try
+            {
+                barButtonItemPast.Enabled = Clipboard.ContainsData(CLIPBOARD_FORMAT_VTK_PROPERTY);
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another program holds the clipboard: Paste keeps its state until the next tick.
+            }
         }
 
         #region Component Designer generated code
@@ -1921,6 +1933,7 @@ namespace IxnoNia
             this.bckiPanelLayer.Checked = true;
             this.bckiPanelLayer.Id = 7;
             this.bckiPanelLayer.Name = "bckiPanelLayer";
+            this.bckiPanelLayer.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bckiPanelLayer_CheckedChanged);
             // 
             // bckiPanelProperty
             // 
@@ -1930,6 +1943,7 @@ namespace IxnoNia
             this.bckiPanelProperty.Checked = true;
             this.bckiPanelProperty.Id = 8;
             this.bckiPanelProperty.Name = "bckiPanelProperty";
+            this.bckiPanelProperty.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bckiPanelProperty_CheckedChanged);
             // 
             // bckiPanelStatistic
             // 
@@ -1939,6 +1953,7 @@ namespace IxnoNia
             this.bckiPanelStatistic.Checked = true;
             this.bckiPanelStatistic.Id = 9;
             this.bckiPanelStatistic.Name = "bckiPanelStatistic";
+            this.bckiPanelStatistic.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.bckiPanelStatistic_CheckedChanged);
             // 
             // barButtonShot
             // 

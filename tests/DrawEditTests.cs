@@ -471,9 +471,35 @@ namespace IxnoNia.Tests
                     Ui.Call(draw, "ppcEditorMeshPack_Popup", null, EventArgs.Empty);
                     var picker = (TreeView)Ui.Get(draw, "trvLayer");
                     Assert.Equal(["<无>", "图层"], picker.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    TreeNode Picked(string layer) => picker.Nodes.Cast<TreeNode>().Single(n => n.Text == "图层").Nodes.Cast<TreeNode>().Single(n => n.Text == layer);
                     picker.SelectedNode = picker.Nodes[1].Nodes.Cast<TreeNode>().Single(n => n.Text == "断层");
                     Ui.Call(draw, "btnPopOK_Click", null, EventArgs.Empty);
                     Assert.Equal("断层", draw.GridContourLayer);
+                    // The root 图层 is no layer: it leaves the pick as it is.
+                    Handle(draw, "btiGridContourLayer_ShowingEditor");
+                    Ui.Call(draw, "ppcEditorMeshPack_Popup", null, EventArgs.Empty);
+                    picker.SelectedNode = picker.Nodes[1];
+                    Ui.Call(draw, "btnPopOK_Click", null, EventArgs.Empty);
+                    Assert.Equal("断层", draw.GridContourLayer);
+
+                    // The mesh border picker after it leaves the contour layer as it is.
+                    Handle(draw, "bdtBorderLayer_ShowingEditor");
+                    Ui.Call(draw, "ppcEditorMeshPack_Popup", null, EventArgs.Empty);
+                    picker.SelectedNode = Picked("地层");
+                    Ui.Call(draw, "btnPopOK_Click", null, EventArgs.Empty);
+                    Assert.Equal("断层", draw.GridContourLayer);
+
+                    // The hole layer picker takes the checked layers: the stored one unchecked, a
+                    // node selected and none checked is no layer.
+                    draw.HoleLayer = "断层";
+                    Handle(draw, "btiDigEmptyLayer_ShowingEditor");
+                    Ui.Call(draw, "ppcEditorMeshPack_Popup", null, EventArgs.Empty);
+                    var hole = Picked("断层");
+                    Assert.True(hole.Checked);
+                    hole.Checked = false;
+                    picker.SelectedNode = hole;
+                    Ui.Call(draw, "btnPopOK_Click", null, EventArgs.Empty);
+                    Assert.Equal("", draw.HoleLayer);
 
                     // Batch Z colour (no entry shows it) is enabled only by the start switch.
                     Assert.False(Item(draw, "btnSetXyzClore").Enabled);
@@ -577,6 +603,14 @@ namespace IxnoNia.Tests
                     Assert.Contains(again, Tabs());
                     draw.RemoveBottomPanel("p1");
                     Assert.DoesNotContain(panels[0], Tabs());
+
+                    // A host's create-map panel takes the editor's own out of its layout.
+                    using (var editor = new UCDrawEdit())
+                    {
+                        var own = (DockPanel)Ui.Get(editor, "dcpCreate");
+                        editor.CreateMapPanel = (DockPanel)Ui.Get(form, "dcpCreateMap");
+                        Assert.DoesNotContain(own, Ui.All(editor));
+                    }
                 }
             });
         }

@@ -94,6 +94,7 @@ namespace IxnoNia.Tests
             foreach (var (file, points) in new[] { (xyz, 3), (Path.Combine(Path.GetTempPath(), "vtk_missing.xyz"), 0) })
             {
                 MainWindow form = null;
+                int scene = 0;
                 Ui.Run(() =>
                 {
                     form = new MainWindow(file, "/VTK");
@@ -108,7 +109,8 @@ namespace IxnoNia.Tests
                         var doc = Tabs(form).Documents.Single();
                         Assert.Equal(file + "三维", doc.Caption);
                         var vtk = (UCVtkEdit)doc.Control;
-                        Assert.Equal(points, GeoSigmaLib.GetSceneRecord(vtk.VtkVMSHandle)["Points"]);
+                        scene = vtk.VtkVMSHandle;
+                        Assert.Equal(points, GeoSigmaLib.GetSceneRecord(scene)["Points"]);
                         Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WaitForm1 && f.Visible);
                         // The data tree and the scene properties are shown, and so are their toggles.
                         foreach (var (panel, toggle) in new[] { ("dckPanelLayer", "btnViewLayer"), ("dckPanelProperty", "btnViewProperty") })
@@ -122,6 +124,8 @@ namespace IxnoNia.Tests
                 {
                     Ui.Run(() => form.Dispose());
                 }
+                // Closing the view ends its scene.
+                Assert.Empty(GeoSigmaLib.GetSceneRecord(scene));
             }
         }
 
@@ -268,6 +272,10 @@ namespace IxnoNia.Tests
                     Press(form, Item(vtk, "tsbViewEdit"));
                     Assert.Equal(LayerStatus.ViewEdit, draw.LayerControl.GetNodeStatus(Node2D(draw, "断层")));
                     Assert.Equal(1, Node3D(vtk, "断层").StateImageIndex);
+
+                    // The drawing hands the buttons' root-relative paths back to the view.
+                    draw.LayerSelectedNotify2dWithStatus("图层\\断层", LayerStatus.ViewNotEdit);
+                    Assert.Equal(0, Node3D(vtk, "断层").StateImageIndex);
                 }
             });
         }
@@ -313,6 +321,16 @@ namespace IxnoNia.Tests
                     Assert.Equal("数据", layer.Text);
                     Assert.Same(vtk.propertyGridControl, property.ControlContainer.Controls.Cast<Control>().Single());
                     Assert.Same(vtk.StatisticControl, statistic.ControlContainer.Controls.Cast<Control>().Single());
+
+                    // The view's check items hide and show their panels.
+                    foreach (var (item, panel) in new[] { (vtk.bckiPanelLayer, layer), (vtk.bckiPanelProperty, property), (vtk.bckiPanelStatistic, statistic) })
+                    {
+                        foreach (var check in new[] { !item.Checked, item.Checked })
+                        {
+                            item.Checked = check;
+                            Assert.Equal(check ? DockVisibility.Visible : DockVisibility.Hidden, panel.Visibility);
+                        }
+                    }
 
                     // The panel closed by its own button unchecks the view's toggle, which shows it again.
                     layer.Visibility = DockVisibility.Hidden;
