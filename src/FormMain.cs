@@ -53,7 +53,7 @@ namespace IxnoNia
         /// <param name="dllName"></param>
         /// <exception cref="System.ComponentModel.Win32Exception"></exception>
         /// <returns></returns>
-        [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+        [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError = true)]
         private static extern IntPtr LoadLibrary(string lpFileName);
 
         [System.Runtime.InteropServices.DllImport("kernel32", SetLastError = true)]
@@ -296,13 +296,12 @@ namespace IxnoNia
                     var zcColor = lstArgs.Find(it => it.ToUpper().StartsWith("/ZC"));
                     if (!string.IsNullOrEmpty(zcColor))
                     {
-                        // "/ZC" without a colon keeps the current width of 25 but still turns on
-                        // the batch flag. Convert.ToInt32 accepts "35" but throws on "35.5" or an
-                        // empty value.
+                        // "/ZC" without a colon, or with a value that is no whole number such as
+                        // "35.5", keeps the current width of 25 but still turns on the batch flag.
                         int index = zcColor.IndexOf(':');
-                        if (index > 0)
+                        if (index > 0 && int.TryParse(zcColor.Substring(index + 1), out int width))
                         {
-                            ZColorWidth = Convert.ToInt32(zcColor.Substring(index + 1));
+                            ZColorWidth = width;
                         }
                         batchSetZColorFlag = true;
                         OpenFile(startFile, true);
@@ -908,11 +907,15 @@ namespace IxnoNia
         private void bbtnMeshAntiAlias_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // The setting and its file save run on a background thread so the UI does not wait on
-            // disk. The value takes effect for editors created afterwards.
+            // disk, one at a time so that two quick toggles never write the file together. The
+            // value takes effect for editors created afterwards.
             Task.Run(() =>
             {
-                GeoSigma.SigmaDrawerUtil.DrawerGlobalConfig.Instance.MeshNode.AntiAliasingEnable = this.bbtnMeshAntiAlias.Checked;
-                GeoSigma.SigmaDrawerUtil.DrawerGlobalConfig.Instance.Save();
+                lock (GeoSigma.SigmaDrawerUtil.DrawerGlobalConfig.Instance)
+                {
+                    GeoSigma.SigmaDrawerUtil.DrawerGlobalConfig.Instance.MeshNode.AntiAliasingEnable = this.bbtnMeshAntiAlias.Checked;
+                    GeoSigma.SigmaDrawerUtil.DrawerGlobalConfig.Instance.Save();
+                }
             });
         }
 

@@ -70,6 +70,7 @@ namespace IxnoNia
                         LayerControl.SetNodeStatus([LayerControl.GetLayerName(node)], status);
                     }
                 }
+                tv.ResumeLayout();
                 if (layerArr.Count > 0)
                     LayerControl_2dNodeViewToggleEvent(layers, status);
             };

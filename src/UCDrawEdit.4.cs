@@ -643,24 +643,23 @@ namespace IxnoNia
         #region 曲线处理工具按钮
 
         /// <summary>
-        /// The curve-process tools share btnCurveNameMain with the naming tools. This handler and
-        /// btnCurveNameMain_DownChanged each set that button from a different set of tools, so the
-        /// last handler to run decides its state.
+        /// The main curve-process button is kept pressed only while one of the curve-process tools
+        /// is down.
         /// </summary>
         private void btnCurveProcessMain_DownChanged(object sender, ItemClickEventArgs e)
         {
             if (this.bbtnCurveSmooth.Down || this.bbtnShape2Curve.Down || this.bbtnSurfaceCurveZ.Down)
             {
-                if (!this.btnCurveNameMain.Down)
+                if (!this.btnCurveProcessMain.Down)
                 {
-                    this.btnCurveNameMain.Down = true;
+                    this.btnCurveProcessMain.Down = true;
                 }
             }
             else
             {
-                if (this.btnCurveNameMain.Down)
+                if (this.btnCurveProcessMain.Down)
                 {
-                    this.btnCurveNameMain.Down = false;
+                    this.btnCurveProcessMain.Down = false;
                 }
             }
         }

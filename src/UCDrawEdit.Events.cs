@@ -111,6 +111,7 @@ namespace IxnoNia
                 // Origin coordinates and angle are passed exactly as entered in the dialog.
                 mainView.Rotation(frm.RotationParameter.Origin.X, frm.RotationParameter.Origin.Y, frm.RotationParameter.Angle);
             }
+            frm.Dispose();
         }
 
         private void barSnapItem_CheckedChanged(object sender, ItemClickEventArgs e)

@@ -1182,9 +1182,9 @@ namespace IxnoNia
                         GeoSigmaLib.KVDLN_ShowData(VtkVDLNHandle, child.Data);
                         return true;
                     }
-                    else
+                    else if (TraversalNode(item))
                     {
-                        return TraversalNode(item);
+                        return true;
                     }
                 }
             }
