@@ -185,7 +185,8 @@ namespace IxnoNia
                 bool isViewEdit = status != LayerStatus.ViewNotEdit;
                 foreach (var node in nodes)
                 {
-                    if (pathList.Contains(GetNodeFullPath(node)) || pathList.Contains(GetNodeFullPath(node).Replace("二维图层\\", string.Empty)))
+                    string fullPath = GetNodeFullPath(node);
+                    if (pathList.Contains(fullPath) || pathList.Contains(fullPath.Replace("二维图层\\", string.Empty)))
                     {
                         node.StateImageIndex = isViewEdit ? 1 : 0;
                     }
